@@ -6,6 +6,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.IO;
 using EndNoteHelper.ReferenceEntities;
+using Util;
 
 namespace EndNoteHelper {
     public partial class CreateQureyCondition : Form {

@@ -4,6 +4,7 @@ namespace EndNoteHelper
 	using System.Windows.Forms; 
 	using System.Drawing; 
 	using EndNoteHelper.ReferenceEntities;
+	using Util;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.Text;
@@ -321,11 +322,11 @@ namespace EndNoteHelper
 			//除去有的Refworks文件中数据库名DS,DS前会出现LF,从而产生垃圾
 			foreach (IList<string> r in oneReference)
 			{
-				foreach (string s in r)
+				foreach (string s in new List<string>(r))
 				{
 					if (s.ToUpper().StartsWith("DS"))
 					{
-						s.Replace("DS", "DB").Replace("Ds", "DB").Replace("dS", "DB").Replace("ds", "DB");
+						r[r.IndexOf(s)] = s.Replace("DS", "DB").Replace("Ds", "DB").Replace("dS", "DB").Replace("ds", "DB");
 					}
 				}
 			}

@@ -149,6 +149,7 @@ namespace EndNoteHelper
             this.DgvReferences.DragEnter += new System.Windows.Forms.DragEventHandler(this.DgvReferences_DragEnter);
             this.DgvReferences.CurrentCellDirtyStateChanged += new System.EventHandler(this.DgvReferences_CurrentCellDirtyStateChanged);
             this.DgvReferences.DragDrop += new System.Windows.Forms.DragEventHandler(this.DgvReferences_DragDrop);
+            this.DgvReferences.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.DgvReferences_CellMouseDown);
             // 
             // RefCheck
             // 
