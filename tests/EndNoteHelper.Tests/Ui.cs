@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using EndNoteHelper;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -16,13 +15,27 @@ namespace EndNoteHelper.Tests
     /// </summary>
     static class Ui
     {
-        // 从主窗体打开工具
+        // 关闭上一个测试的窗体，再从主窗体打开工具
         public static T Open<T>(string button) where T : Form
         {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Reverse().ToList())
+            {
+                form.Close();
+            }
             FrmMain main = new FrmMain();
             main.Show();
             Click(main, button);
             return Application.OpenForms.OfType<T>().Last();
+        }
+
+        // 打开工具，查找文件夹中的文献
+        public static T Search<T>(string button, string dir, bool recursive) where T : Form
+        {
+            T tool = Open<T>(button);
+            Find<TextBox>(tool, "TxtSourceDirectory").Text = dir;
+            Find<CheckBox>(tool, "ChkRecursive").Checked = recursive;
+            Click(tool, "BtnFindReferences");
+            return tool;
         }
 
         public static TControl Find<TControl>(Control form, string name) where TControl : Control
@@ -36,26 +49,62 @@ namespace EndNoteHelper.Tests
             Application.DoEvents();
         }
 
-        // 点击右键菜单项
-        public static void Menu(Control form, string item)
+        // 点击控件的右键菜单项
+        public static void Menu(Control form, string item, string control = "DgvReferences")
         {
-            Find<DataGridView>(form, "DgvReferences").ContextMenuStrip.Items.Find(item, true)[0].PerformClick();
+            ToolStripItemCollection items = Find<Control>(form, control).ContextMenuStrip.Items;
+            items.Cast<ToolStripItem>().Concat(items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.Cast<ToolStripItem>())).First(i => i.Name == item).PerformClick();
         }
 
-        // 调用按钮到不了的事件处理函数（拖放、单元格单击等）
-        public static void Raise(Form form, string handler, EventArgs e)
+        public static DataGridView Grid(Control form)
         {
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { form, e });
+            return Find<DataGridView>(form, "DgvReferences");
         }
 
-        public static void Drop(Form form, int x, int y, params string[] paths)
+        // 文献列表中某一列的值
+        public static List<string> Column(Control form, string column)
         {
-            Raise(form, "DgvReferences_DragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, x, y, DragDropEffects.All, DragDropEffects.Link));
+            return Grid(form).Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+        }
+
+        public static string Status(Control form, string item = "SiInformation")
+        {
+            return Find<StatusStrip>(form, "Status").Items[item].Text;
+        }
+
+        // 只选中指定的行
+        public static void Select(Control form, params int[] rows)
+        {
+            Grid(form).ClearSelection();
+            foreach (int row in rows)
+            {
+                Grid(form).Rows[row].Selected = true;
+            }
+        }
+
+        // 像WinForms一样引发控件的事件（拖放、单元格单击、按键等）
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+            Application.DoEvents();
+        }
+
+        // 把文件或文件夹拖放到文献列表的第row行上
+        public static void Drop(Control form, int row, params string[] paths)
+        {
+            DataGridView grid = Grid(form);
+            System.Drawing.Point point = new System.Drawing.Point();
+            if (row >= 0)
+            {
+                System.Drawing.Rectangle rect = grid.RectangleToScreen(grid.GetRowDisplayRectangle(row, false));
+                point = new System.Drawing.Point(rect.X + 5, rect.Y + rect.Height / 2);
+            }
+            Raise(grid, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, point.X, point.Y, DragDropEffects.All, DragDropEffects.Link));
         }
 
         /// <summary>
         /// 执行action，依次回答其间弹出的模态对话框：消息框按答案点击按钮（Yes/No/OK），
-        /// 文件对话框和输入框填入答案后确定；多出的对话框被关闭。返回消息框的文本。
+        /// 文件对话框和输入框填入答案后确定；多出的对话框被关闭。返回消息框的文本（其他对话框为标题）。
         /// </summary>
         public static List<string> Answer(Action action, params string[] answers)
         {
@@ -73,10 +122,7 @@ namespace EndNoteHelper.Tests
                 }
                 last = dialog;
                 FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (text != null)
-                {
-                    messages.Add((string)text.GetValue(dialog));
-                }
+                messages.Add(text == null ? dialog.Text : (string)text.GetValue(dialog));
                 if (queue.Count == 0)
                 {
                     dialog.Close();
