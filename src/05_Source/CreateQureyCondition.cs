@@ -60,6 +60,7 @@ namespace EndNoteHelper {
             DgvReferences.Rows[iRow].Tag = reference;
             DgvReferences["RefTitle", iRow].Value = reference.Title;
             DgvReferences["RefFullFileName", iRow].Value = reference.FullFileName;
+            DgvReferences["RefCheck", iRow].Value = reference.IsChecked ? "1" : "0";
 
         }
 
@@ -239,6 +240,7 @@ namespace EndNoteHelper {
             GetReferenceFiles(_references, TxtSourceDirectory.Text.Trim(), ChkRecursive.Checked);
 
             if (_references.Count == 0) {
+                FillDgvReferences(_references);
                 MessageBox.Show("指定目录中没有文件。请核对后再试。",
                     "请注意",
                     MessageBoxButtons.OK,
@@ -392,7 +394,7 @@ namespace EndNoteHelper {
         #region OnKeyDown
         protected override void OnKeyDown(KeyEventArgs e) {
             if (e.KeyCode == Keys.V && e.Modifiers == Keys.Control) {
-                string data = Convert.ToString(Clipboard.GetData(DataFormats.Text));
+                string data = Convert.ToString(Clipboard.GetData(DataFormats.UnicodeText));
                 string[] titles = data.Split("\n".ToCharArray());
 
                 if (titles.Length > 0) {

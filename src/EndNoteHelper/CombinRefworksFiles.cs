@@ -401,12 +401,11 @@ namespace EndNoteHelper
 						}
 						if ((k < r.Count && r[k].ToUpper().StartsWith("FILE ")))
 						{
-							reference.FullFileName = r[k++];
-							while (k < r.Count && IsNotThesisKeyLine(r[k]))
+							reference.FullFileName = r[k++].Substring(5) + "\n";
+							while (k < r.Count && r[k].ToUpper().StartsWith("FILE://"))
 							{
-								reference.FullFileName = r[k++];
+								reference.FullFileName = reference.FullFileName + r[k++] + "\n";
 							}
-							reference.FullFileName = reference.FullFileName.Length < 5 ? "" : reference.FullFileName.Substring(5);
 						}
 					}
 					else if ((r[k].Trim().ToUpper() == "RT Journal".ToUpper()) || (r[k].Trim().ToUpper() == "RT Journal Article".ToUpper()))
@@ -549,12 +548,11 @@ namespace EndNoteHelper
 						}
 						if ((k < r.Count && r[k].StartsWith("FILE ")))
 						{
-							reference.FullFileName = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							reference.FullFileName = r[k++].Substring(5) + "\n";
+							while ((k < r.Count && r[k].ToUpper().StartsWith("FILE://")))
 							{
-								reference.FullFileName = reference.FullFileName + r[k++];
+								reference.FullFileName = reference.FullFileName + r[k++] + "\n";
 							}
-							reference.FullFileName = reference.FullFileName.Length < 5 ? "" : reference.FullFileName.Substring(5);
 						}
 					}
 					k++;
@@ -591,6 +589,7 @@ namespace EndNoteHelper
 			    || (lineContent.ToUpper().StartsWith("JO"))
 			    || (lineContent.ToUpper().StartsWith("YR"))
 			    || (lineContent.ToUpper().StartsWith("IS"))
+			    || (lineContent.ToUpper().StartsWith("OP"))
 			    || (lineContent.ToUpper().StartsWith("K1"))
 			    || (lineContent.ToUpper().StartsWith("AB"))
 			    || (lineContent.ToUpper().StartsWith("SN"))
@@ -715,7 +714,10 @@ namespace EndNoteHelper
 							dgvr.Selected = false;
 						}
 					}
-					DgvReferences.Rows[p.X].Selected = true;
+					if (p.X >= 0)
+					{
+						DgvReferences.Rows[p.X].Selected = true;
+					}
 				} else {
 					Activate();
 					//如果想一次拖进多个Refworks文件，应该遍历

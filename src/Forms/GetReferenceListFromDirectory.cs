@@ -220,7 +220,7 @@ namespace EndNoteHelper
         /// </summary>
         private void BtnFindReferences_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(TxtSourceDirectory.Text.Trim()))
+            if (string.IsNullOrEmpty(TxtSourceDirectory.Text.Trim()) || !Directory.Exists(TxtSourceDirectory.Text.Trim()))
             {
                 MessageBox.Show("指定的文献目录文件不存在。请核对后再试。",
                                 "请注意",
@@ -238,6 +238,7 @@ namespace EndNoteHelper
 
             if (_references.Count == 0)
             {
+                FillDgvReferences(_references);
                 MessageBox.Show("指定目录中没有文件。请核对后再试。",
                                  "请注意",
                                  MessageBoxButtons.OK,

@@ -36,6 +36,9 @@ namespace EndNoteHelper.ReferenceEntities
             get { return Title; }
         }
 
+        // 解析学位论文题录时读取的字段
+        private static readonly string[] ThesisFields = { "RT", "A1", "T1", "YR", "K1", "AB", "FILE" };
+
         public Reference()
         {
         }
@@ -64,11 +67,13 @@ namespace EndNoteHelper.ReferenceEntities
                 { "SN", SN }, { "CN", CN }, { "DB", Database },
                 { "FILE", withAttachments ? FullFileName : null } };
             IList<string> lines = new List<string>();
+            string type = (ReferenceType ?? "").Trim().ToUpper();
+            bool isThesis = type == "DISSERTATION/THESIS" || type == "THESIS";
 
             for (int i = 0; i < fields.GetLength(0); i++)
             {
                 string value = (fields[i, 1] ?? "").Trim('\r', '\n');
-                if (value.Length > 0)
+                if (value.Length > 0 && (!isThesis || Array.IndexOf(ThesisFields, fields[i, 0]) >= 0))
                 {
                     lines.Add(fields[i, 0] + " " + value);
                 }

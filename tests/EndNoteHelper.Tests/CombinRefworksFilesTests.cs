@@ -12,7 +12,7 @@ namespace EndNoteHelper.Tests
     public class CombinRefworksFilesTests
     {
         // 一条期刊题录（两行关键词、两行摘要、DS行）和一条学位论文题录
-        private const string Refworks = "RT Journal\nA1 张三;李四\nT1 期刊题名\nJF 计算机学报\nYR 2010\nIS 3\n"
+        private const string Refworks = "RT Journal\nA1 张三;李四\nT1 期刊题名\nJF 计算机学报\nYR 2010\nIS 3\nOP 12-18\n"
             + "K1 关键词一;\n关键词二\nAB 摘要第一行\n摘要第二行\nCN 11-1234/TP\nDS CNKI\n"
             + "RT Dissertation/Thesis\nA1 王五\nT1 学位论文\n题名\nYR 2011\nAB 论文摘要\n";
 
@@ -73,6 +73,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("CNKI", journal.Database);
             Assert.Equal("计算机学报", journal.JournalName);
             Assert.Equal("3", journal.Issue);
+            Assert.Equal("12-18", journal.Op);
             Assert.Equal("论文摘要", Row(tool, 1).Abstract);
 
             string empty = WriteRefworks("不是题录\n");
@@ -100,7 +101,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("2012", Ui.Column(tool, "RefYear").Last());
         }
 
-        // 任务10：拖放到行上的文件成为其附件；拖放的文件夹按题名匹配，未匹配的复制到 EnHelper_未找到题录
+        // 任务10：拖放到行上的文件成为其附件；拖放的文件夹（不在行上）按题名匹配，未匹配的复制到 EnHelper_未找到题录
         [Fact]
         public void DroppedFilesAndFoldersAreAttached()
         {
@@ -109,7 +110,7 @@ namespace EndNoteHelper.Tests
             string dir = Ui.TempDir("正文.pdf", "folder/学位论文题名.pdf", "folder/无关.pdf");
 
             Ui.Drop(tool, 0, Path.Combine(dir, "正文.pdf"));
-            var messages = Ui.Answer(() => Ui.Drop(tool, 0, Path.Combine(dir, "folder")), "OK");
+            var messages = Ui.Answer(() => Ui.Drop(tool, -1, Path.Combine(dir, "folder")), "OK");
 
             Assert.Equal("FILE://" + Path.Combine(dir, "正文.pdf") + "\n", Row(tool, 0).FullFileName);
             Assert.Equal("FILE://" + Path.Combine(dir, "folder", "学位论文题名.pdf") + "\n", Row(tool, 1).FullFileName);
@@ -212,24 +213,29 @@ namespace EndNoteHelper.Tests
             Assert.Equal("共找到文献 0 篇， 已选中 0 篇。", Ui.Status(tool));
         }
 
-        // 任务14：导出选中的题录及其附件，本工具可再打开
+        // 任务14：导出选中的题录及其附件（期刊和学位论文各有两个附件，一条期刊改为学位论文），本工具可再打开
         [Fact]
         public void ExportedRecordsOpenAgainWithTheSameValues()
         {
-            Form tool = Open(WriteRefworks());
+            Form tool = Open(WriteRefworks(Refworks + "RT Journal\nT1 改为学位论文\nJF 情报学报\nCN 11-2257/G3\n"));
             Ui.Find<CheckBox>(tool, "ChkAddFileAttachment").Checked = true;
-            string attachment = Path.Combine(Ui.TempDir("正文.pdf"), "正文.pdf");
-            Ui.Drop(tool, 1, attachment);
+            string dir = Ui.TempDir("正文.pdf", "附录.docx");
+            string[] files = { Path.Combine(dir, "正文.pdf"), Path.Combine(dir, "附录.docx") };
+            Ui.Drop(tool, 0, files);
+            Ui.Drop(tool, 1, files);
+            Ui.Select(tool, 2);
+            Ui.Menu(tool, "SetReferenceTypeToThesis");
             Ui.Click(tool, "BtnSelectAll");
             string export = Path.Combine(Ui.TempDir(), "export.txt");
 
-            Assert.Equal("成功导出 2 条文献题录。", Ui.Answer(() => Ui.Click(tool, "BtnSave"), export, "OK").Last());
+            Assert.Equal("成功导出 3 条文献题录。", Ui.Answer(() => Ui.Click(tool, "BtnSave"), export, "OK").Last());
 
             string[] columns = { "RefTitle", "RefAuthor", "RefYear", "RefType", "RefAbstract" };
             var expected = columns.Select(c => Ui.Column(tool, c)).ToList();
             Form again = Open(export);
             Assert.Equal(expected, columns.Select(c => Ui.Column(again, c)));
-            Assert.Equal("FILE://" + attachment, Row(again, 1).FullFileName);
+            string attachments = "FILE://" + files[0] + "\nFILE://" + files[1] + "\n";
+            Assert.Equal(new[] { attachments, attachments }, new[] { Row(again, 0).FullFileName, Row(again, 1).FullFileName });
         }
 
         // 任务15：由选中的题名生成CNKI检索条件（按钮和菜单）

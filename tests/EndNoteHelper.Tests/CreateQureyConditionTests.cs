@@ -23,7 +23,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("共找到文献 2 篇， 已选中 0 篇。", Ui.Status(tool));
         }
 
-        // 查找子目录、保留现有，以及空路径、不存在的文件夹和空文件夹
+        // 查找子目录、保留现有，以及空路径、不存在的文件夹和空文件夹（列表随之清空）
         [Fact]
         public void FindSearchesSubFoldersKeepsOrReplacesAndReportsMistakes()
         {
@@ -43,16 +43,10 @@ namespace EndNoteHelper.Tests
             Ui.Click(tool, "BtnFindReferences");
             Assert.Equal(new[] { "a" }, Ui.Column(tool, "RefTitle"));
 
-            foreach (string path in new[] { " ", Path.Combine(dir, "无") })
-            {
-                Ui.Find<TextBox>(tool, "TxtSourceDirectory").Text = path;
-                Assert.Equal(new[] { "指定的文献目录文件不存在。请核对后再试。" }, Ui.Answer(() => Ui.Click(tool, "BtnFindReferences"), "OK"));
-            }
-            Ui.Find<TextBox>(tool, "TxtSourceDirectory").Text = Ui.TempDir();
-            Assert.Equal(new[] { "指定目录中没有文件。请核对后再试。" }, Ui.Answer(() => Ui.Click(tool, "BtnFindReferences"), "OK"));
+            Ui.FindMistakes(tool, dir);
         }
 
-        // 任务3：拖放文件和文件夹；已列出的文件提示后跳过，文件夹询问是否检索子目录
+        // 任务3：拖放文件和文件夹；已列出的文件提示后跳过，文件夹询问是否检索子目录；已选中的仍选中
         [Fact]
         public void DroppedFilesAndFoldersAreAdded()
         {
@@ -65,18 +59,23 @@ namespace EndNoteHelper.Tests
             Assert.Equal(new[] { "a", "c" }, Ui.Column(tool, "RefTitle").OrderBy(t => t));
             Assert.Equal("以下文件已经添加到文献列表中，不必重复添加。\n" + file, messages[0]);
             Assert.Equal("待处理目录为：\n" + dir + "\n\n是否检索子目录？", messages[1]);
+
+            Ui.Click(tool, "BtnSelectAll");
+            Ui.Drop(tool, -1, Path.Combine(Ui.TempDir("d.pdf"), "d.pdf"));
+            Assert.Equal(new[] { "1", "1", "0" }, Ui.Column(tool, "RefCheck"));
+            Assert.Equal("共找到文献 3 篇， 已选中 2 篇。", Ui.Status(tool));
         }
 
-        // 任务4：Ctrl+V 把剪贴板中的每一行作为题名（Mono的剪贴板以Text格式只传Latin-1字符）
+        // 任务4：Ctrl+V 把剪贴板中的每一行作为题名，中文题名不变
         [Fact]
         public void CtrlVPastesEachLineAsATitle()
         {
             Form tool = Ui.Open<CreateQureyCondition>("BtnCreateQureyCondition");
-            Clipboard.SetText("Title one\nTitle two\n");
+            Clipboard.SetText("中文题名甲\nTitle two\n");
 
             Ui.Raise(tool, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
 
-            Assert.Equal(new[] { "Title one", "Title two" }, Ui.Column(tool, "RefTitle"));
+            Assert.Equal(new[] { "中文题名甲", "Title two" }, Ui.Column(tool, "RefTitle"));
             Assert.Equal("共找到文献 2 篇， 已选中 0 篇。", Ui.Status(tool));
         }
 

@@ -14,9 +14,9 @@ namespace EndNoteHelper.Tests
             return Ui.Search<GetReferenceListFromDirectory>("BtnGetReferenceListFromDirectory", dir, recursive);
         }
 
-        // 任务17：查找文件夹中的文件，列出题名、类型、作者、年份、文件类型、所在文件夹；空路径时提示
+        // 任务17：查找文件夹中的文件，列出题名、类型、作者、年份、文件类型、所在文件夹；空路径、不存在的文件夹和空文件夹时提示
         [Fact]
-        public void FindListsEachFileWithItsColumns()
+        public void FindListsEachFileWithItsColumnsAndReportsMistakes()
         {
             string dir = Ui.TempDir("论文.pdf");
             Form tool = Find(dir);
@@ -26,8 +26,7 @@ namespace EndNoteHelper.Tests
                 new[] { "RefTitle", "RefType", "RefAuthor", "RefYear", "RefFileType", "RefFilePath" }.Select(c => row.Cells[c].Value));
             Assert.Equal("共找到文献 1 篇， 已选中 0 篇。", Ui.Status(tool));
 
-            Ui.Find<TextBox>(tool, "TxtSourceDirectory").Text = "";
-            Assert.Equal(new[] { "指定的文献目录文件不存在。请核对后再试。" }, Ui.Answer(() => Ui.Click(tool, "BtnFindReferences"), "OK"));
+            Ui.FindMistakes(tool, dir);
         }
 
         // 查找子目录、保留现有，拖放文件和文件夹

@@ -38,6 +38,20 @@ namespace EndNoteHelper.Tests
             return tool;
         }
 
+        // 空路径、不存在的文件夹和空文件夹时提示；空文件夹清空列表，全选不出错
+        public static void FindMistakes(Form tool, string dir)
+        {
+            foreach (string path in new[] { " ", Path.Combine(dir, "无") })
+            {
+                Find<TextBox>(tool, "TxtSourceDirectory").Text = path;
+                Assert.Equal(new[] { "指定的文献目录文件不存在。请核对后再试。" }, Answer(() => Click(tool, "BtnFindReferences"), "OK"));
+            }
+            Find<TextBox>(tool, "TxtSourceDirectory").Text = TempDir();
+            Assert.Equal(new[] { "指定目录中没有文件。请核对后再试。" }, Answer(() => Click(tool, "BtnFindReferences"), "OK"));
+            Assert.Empty(Column(tool, "RefTitle"));
+            Click(tool, "BtnSelectAll");
+        }
+
         public static TControl Find<TControl>(Control form, string name) where TControl : Control
         {
             return (TControl)form.Controls.Find(name, true)[0];
