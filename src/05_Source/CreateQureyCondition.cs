@@ -83,7 +83,11 @@ namespace EndNoteHelper {
                 IList<DirectoryInfo> directories = referenceDirectory.GetDirectories();
                 if (directories.Count > 0) {
                     foreach (DirectoryInfo childDirectory in directories) {
-                        GetReferenceFiles(references, childDirectory.FullName, recursive);
+                        try {
+                            GetReferenceFiles(references, childDirectory.FullName, recursive);
+                        } catch (UnauthorizedAccessException) {
+                            // 跳过没有权限读取的子目录
+                        }
                     }
                 }
             }
@@ -395,7 +399,7 @@ namespace EndNoteHelper {
         protected override void OnKeyDown(KeyEventArgs e) {
             if (e.KeyCode == Keys.V && e.Modifiers == Keys.Control) {
                 string data = Convert.ToString(Clipboard.GetData(DataFormats.UnicodeText));
-                string[] titles = data.Split("\n".ToCharArray());
+                string[] titles = data.Split("\r\n".ToCharArray());
 
                 if (titles.Length > 0) {
                     foreach (string title in titles) {

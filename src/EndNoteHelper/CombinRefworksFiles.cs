@@ -326,7 +326,7 @@ namespace EndNoteHelper
 				{
 					if (s.ToUpper().StartsWith("DS"))
 					{
-						r[r.IndexOf(s)] = s.Replace("DS", "DB").Replace("Ds", "DB").Replace("dS", "DB").Replace("ds", "DB");
+						r[r.IndexOf(s)] = "DB" + s.Substring(2);
 					}
 				}
 			}
@@ -649,6 +649,11 @@ namespace EndNoteHelper
 						string temp = a.GetValue(i).ToString();
 						if (System.IO.File.Exists(temp))
 						{
+							//拖放到行外的文件不作附件
+							if (p.X < 0)
+							{
+								continue;
+							}
 							_references[DgvReferences["RefKey",p.X].Value.ToString()].FullFileName = _references[DgvReferences["RefKey",p.X].Value.ToString()].FullFileName + "FILE://" + temp + "\n";
 							DgvReferences["RefAttachment",p.X].Value = _references[DgvReferences["RefKey",p.X].Value.ToString()].FullFileName;
 							DgvReferences.Refresh();

@@ -186,9 +186,16 @@ namespace EndNoteHelper
                 {
                     foreach (DirectoryInfo subDirectoryInfo in subDirectoryList)
                     {
-                        GetReferenceFiles(references,
-                                          subDirectoryInfo.FullName,
-                                          recursive);
+                        try
+                        {
+                            GetReferenceFiles(references,
+                                              subDirectoryInfo.FullName,
+                                              recursive);
+                        }
+                        catch (UnauthorizedAccessException)
+                        {
+                            // 跳过没有权限读取的子文件夹
+                        }
                     }
                 }
             }
@@ -517,7 +524,7 @@ namespace EndNoteHelper
                 DgvReferences.SelectedRows[0].Selected = false;
             }
 
-            if (e.Button == MouseButtons.Right)
+            if (e.Button == MouseButtons.Right && e.RowIndex >= 0)
             {
                 DgvReferences.Rows[e.RowIndex].Selected = true;
             }

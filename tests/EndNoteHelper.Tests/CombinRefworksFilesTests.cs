@@ -101,7 +101,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("2012", Ui.Column(tool, "RefYear").Last());
         }
 
-        // 任务10：拖放到行上的文件成为其附件；拖放的文件夹（不在行上）按题名匹配，未匹配的复制到 EnHelper_未找到题录
+        // 任务10：拖放到行上的文件成为其附件，行外的文件不作附件；拖放的文件夹（不在行上）按题名匹配，未匹配的复制到 EnHelper_未找到题录
         [Fact]
         public void DroppedFilesAndFoldersAreAttached()
         {
@@ -110,6 +110,7 @@ namespace EndNoteHelper.Tests
             string dir = Ui.TempDir("正文.pdf", "folder/学位论文题名.pdf", "folder/无关.pdf");
 
             Ui.Drop(tool, 0, Path.Combine(dir, "正文.pdf"));
+            Ui.Drop(tool, -1, Path.Combine(dir, "正文.pdf"));
             var messages = Ui.Answer(() => Ui.Drop(tool, -1, Path.Combine(dir, "folder")), "OK");
 
             Assert.Equal("FILE://" + Path.Combine(dir, "正文.pdf") + "\n", Row(tool, 0).FullFileName);

@@ -77,6 +77,11 @@ namespace EndNoteHelper.Tests
 
             Assert.Equal(new[] { "中文题名甲", "Title two" }, Ui.Column(tool, "RefTitle"));
             Assert.Equal("共找到文献 2 篇， 已选中 0 篇。", Ui.Status(tool));
+
+            // 行以回车换行结尾时，题名中不留回车
+            Clipboard.SetText("Title three\r\nTitle four\r\n");
+            Ui.Raise(tool, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.V));
+            Assert.Equal(new[] { "中文题名甲", "Title two", "Title three", "Title four" }, Ui.Column(tool, "RefTitle"));
         }
 
         // 任务5：选中、不选、全选、反选，删除和清空前询问

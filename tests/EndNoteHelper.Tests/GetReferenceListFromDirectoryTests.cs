@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EndNoteHelper.ReferenceEntities;
 using Xunit;
@@ -53,7 +54,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("以下文件已经添加到文献列表中，不必重复添加。\n" + Path.Combine(other, "c.pdf"), messages[0]);
         }
 
-        // 任务18：设置选中行的作者、年份、类型；右键单击先选中鼠标下的行
+        // 任务18：设置选中行的作者、年份、类型；右键单击先选中鼠标下的行，单击列标题不出错
         [Fact]
         public void EditSetsAuthorsYearAndTypeOfTheRightClickedRow()
         {
@@ -61,6 +62,8 @@ namespace EndNoteHelper.Tests
             DataGridView grid = Ui.Grid(tool);
             Ui.Select(tool, 0);
 
+            // Mono的OnCellMouseDown不处理列标题，直接调用处理程序
+            tool.GetType().GetMethod("DgvReferences_CellMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tool, new object[] { grid, new DataGridViewCellMouseEventArgs(1, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)) });
             Ui.Raise(grid, "OnCellMouseDown", new DataGridViewCellMouseEventArgs(1, 1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
             Assert.Equal(new[] { 1 }, grid.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
 
