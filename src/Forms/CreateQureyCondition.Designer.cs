@@ -415,8 +415,8 @@ namespace EndNoteHelper {
             this.Name = "CreateQureyCondition";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "EndNote助手——根据文献题名生成查询条件";
-            this.Shown += new System.EventHandler(this.ImportExistedReferenceFiles_Shown);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ImportExistedReferenceFiles_FormClosed);
+            this.Shown += new System.EventHandler(this.CreateQureyCondition_Shown);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CreateQureyCondition_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.DgvReferences)).EndInit();
             this.CMenuForDgvReference.ResumeLayout(false);
             this.Status.ResumeLayout(false);

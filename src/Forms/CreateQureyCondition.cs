@@ -382,14 +382,14 @@ namespace EndNoteHelper {
         #endregion
         #endregion
 
-        #region ImportExistedReferenceFiles_FormClosed
-        private void ImportExistedReferenceFiles_FormClosed(object sender, FormClosedEventArgs e) {
+        #region CreateQureyCondition_FormClosed
+        private void CreateQureyCondition_FormClosed(object sender, FormClosedEventArgs e) {
             _creator.Show();
         }
         #endregion
 
-        #region ImportExistedReferenceFiles_Shown
-        private void ImportExistedReferenceFiles_Shown(object sender, EventArgs e) {
+        #region CreateQureyCondition_Shown
+        private void CreateQureyCondition_Shown(object sender, EventArgs e) {
             _creator.Hide();
         }
         #endregion
