@@ -268,7 +268,7 @@ namespace EndNoteHelper
 			int count = 0;
 			foreach (DataGridViewRow dgvr in DgvReferences.Rows)
 			{
-				if((dgvr.Cells["RefCheck"].Value != null && Convert.ToBoolean(dgvr.Cells["RefCheck"].Value.ToString() == "1"))){
+				if((dgvr.Cells["RefCheck"].Value != null && dgvr.Cells["RefCheck"].Value.ToString() == "1")){
 					count = count + 1;
 				}
 			}

@@ -100,7 +100,7 @@ namespace EndNoteHelper {
         private int GetCountOfSelected() {
             int iRef = 0;
             foreach (DataGridViewRow dr in DgvReferences.Rows) {
-                if (dr.Cells["RefCheck"].Value != null && Convert.ToBoolean(dr.Cells["RefCheck"].Value.ToString() == "1")) {
+                if (dr.Cells["RefCheck"].Value != null && dr.Cells["RefCheck"].Value.ToString() == "1") {
                     iRef++;
                 }
             }

@@ -209,7 +209,7 @@ namespace EndNoteHelper
             foreach (DataGridViewRow dgvr in DgvReferences.Rows)
             {
                 if (dgvr.Cells["RefCheck"].Value != null
-                    && Convert.ToBoolean(dgvr.Cells["RefCheck"].Value.ToString() == "1"))
+                    && dgvr.Cells["RefCheck"].Value.ToString() == "1")
                 {
                     checkCount++;
                 }
