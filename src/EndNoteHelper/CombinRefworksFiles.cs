@@ -106,7 +106,7 @@ namespace EndNoteHelper
 		
 		private void BtnSave_Click(object sender, System.EventArgs e)
 		{
-			if ((this.GetCountOfSelected() == 0))
+			if (this.GetCountOfSelected() == 0)
 			{
 				MessageBox.Show("请选择要导出的文献。","提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			} 
@@ -116,11 +116,11 @@ namespace EndNoteHelper
 				int countOfSelect = 0;
 				foreach (KeyValuePair<string, Reference> reference in _references)
 				{
-					if ((reference.Value.IsChecked))
+					if (reference.Value.IsChecked)
 					{
 						sbSelected.AppendLine(reference.Value.ToRefworksFormat(true));
 					}
-					if ((reference.Value.IsChecked))
+					if (reference.Value.IsChecked)
 					{
 						countOfSelect = countOfSelect + 1;
 					}
@@ -132,7 +132,7 @@ namespace EndNoteHelper
 				saveFileDialog1.CreatePrompt = false;
 				saveFileDialog1.Title = "导出Refworks题录";
 				saveFileDialog1.FileName = "Refowks题录_" + countOfSelect + "篇";
-				if ((DialogResult.Cancel == saveFileDialog1.ShowDialog()))
+				if (DialogResult.Cancel == saveFileDialog1.ShowDialog())
 				{
 					return;
 				}
@@ -159,7 +159,7 @@ namespace EndNoteHelper
 		
 		private void BtnClearReference_Click(object sender, System.EventArgs e)
 		{
-			if ((DialogResult.Yes == AppPrompt.PromptForYesNo("确定要清空所有文献吗？")))
+			if (DialogResult.Yes == AppPrompt.PromptForYesNo("确定要清空所有文献吗？"))
 			{
 				this.DgvReferences.Rows.Clear();
 				this._references.Clear();
@@ -169,7 +169,7 @@ namespace EndNoteHelper
 		
 		private void BtnDeleteReferences_Click(object sender, System.EventArgs e)
 		{
-			if ((DialogResult.Yes == AppPrompt.PromptForYesNo("确定要删除所选文献吗？")))
+			if (DialogResult.Yes == AppPrompt.PromptForYesNo("确定要删除所选文献吗？"))
 			{
 				foreach (DataGridViewRow dgvr in this.DgvReferences.SelectedRows)
 				{
@@ -182,7 +182,7 @@ namespace EndNoteHelper
 		private void AddReferencesToDgv(string refworksFileName)
 		{
 			IList<Reference> references = ParseRefworksFile(refworksFileName);
-			if((references.Count == 0))
+			if(references.Count == 0)
 			{
 				AppPrompt.SimplePrompt("未能从指定的文件中找到文献题录信息，请核实该文件是否为Refworks格式的题录文件。\n\n" + "文件名：" + refworksFileName);
 			} 
@@ -248,7 +248,7 @@ namespace EndNoteHelper
 
 		private bool GetDataGridViewRowCheckState(DataGridViewRow dgvr)
 		{
-			if ((dgvr.Cells["RefCheck"].Value == null))
+			if (dgvr.Cells["RefCheck"].Value == null)
 			{
 				return false;
 			} 
@@ -268,7 +268,7 @@ namespace EndNoteHelper
 			int count = 0;
 			foreach (DataGridViewRow dgvr in DgvReferences.Rows)
 			{
-				if((dgvr.Cells["RefCheck"].Value != null && dgvr.Cells["RefCheck"].Value.ToString() == "1")){
+				if(dgvr.Cells["RefCheck"].Value != null && dgvr.Cells["RefCheck"].Value.ToString() == "1"){
 					count = count + 1;
 				}
 			}
@@ -344,7 +344,7 @@ namespace EndNoteHelper
 				{
 					if ((r[k].Trim().ToUpper() == "RT Dissertation/Thesis".ToUpper()) || (r[k].Trim().ToUpper() == "RT Thesis".ToUpper()))
 					{
-						if ((k < r.Count && r[k].ToUpper().StartsWith("RT")))
+						if (k < r.Count && r[k].ToUpper().StartsWith("RT"))
 						{
 							reference.ReferenceType = r[k++];
 							while (k < r.Count && IsNotThesisKeyLine(r[k]))
@@ -353,7 +353,7 @@ namespace EndNoteHelper
 							}
 							reference.ReferenceType = reference.ReferenceType.Length < 3 ? "" : reference.ReferenceType.Substring(3);
 						}
-						if ((k < r.Count && r[k].ToUpper().StartsWith("A1")))
+						if (k < r.Count && r[k].ToUpper().StartsWith("A1"))
 						{
 							reference.Authors = r[k++];
 							while (k < r.Count && IsNotThesisKeyLine(r[k]))
@@ -362,7 +362,7 @@ namespace EndNoteHelper
 							}
 							reference.Authors = reference.Authors.Length < 3 ? "" : reference.Authors.Substring(3);
 						}
-						if ((k < r.Count && r[k].ToUpper().StartsWith("T1")))
+						if (k < r.Count && r[k].ToUpper().StartsWith("T1"))
 						{
 							reference.Title = r[k++];
 							while (k < r.Count && IsNotThesisKeyLine(r[k]))
@@ -372,7 +372,7 @@ namespace EndNoteHelper
 							reference.Title = reference.Title.Length < 3 ? "" : reference.Title.Substring(3);
 						}
 
-						if ((k < r.Count && r[k].ToUpper().StartsWith("YR")))
+						if (k < r.Count && r[k].ToUpper().StartsWith("YR"))
 						{
 							reference.Year = r[k++];
 							while (k < r.Count && IsNotThesisKeyLine(r[k]))
@@ -381,7 +381,7 @@ namespace EndNoteHelper
 							}
 							reference.Year = reference.Year.Length < 3 ? "" : reference.Year.Substring(3);
 						}
-						if ((k < r.Count && r[k].ToUpper().StartsWith("K1")))
+						if (k < r.Count && r[k].ToUpper().StartsWith("K1"))
 						{
 							reference.Keywords = r[k++];
 							while (k < r.Count && IsNotThesisKeyLine(r[k]))
@@ -390,7 +390,7 @@ namespace EndNoteHelper
 							}
 							reference.Keywords = reference.Keywords.Length < 3 ? "" : reference.Keywords.Substring(3);
 						}
-						if ((k < r.Count && r[k].ToUpper().StartsWith("AB")))
+						if (k < r.Count && r[k].ToUpper().StartsWith("AB"))
 						{
 							reference.Abstract = r[k++];
 							while (k < r.Count && IsNotThesisKeyLine(r[k]))
@@ -399,7 +399,7 @@ namespace EndNoteHelper
 							}
 							reference.Abstract = reference.Abstract.Length < 3 ? "" : reference.Abstract.Substring(3);
 						}
-						if ((k < r.Count && r[k].ToUpper().StartsWith("FILE ")))
+						if (k < r.Count && r[k].ToUpper().StartsWith("FILE "))
 						{
 							reference.FullFileName = r[k++].Substring(5) + "\n";
 							while (k < r.Count && r[k].ToUpper().StartsWith("FILE://"))
@@ -410,146 +410,146 @@ namespace EndNoteHelper
 					}
 					else if ((r[k].Trim().ToUpper() == "RT Journal".ToUpper()) || (r[k].Trim().ToUpper() == "RT Journal Article".ToUpper()))
 					{
-						if ((k < r.Count && r[k].ToUpper().StartsWith("RT")))
+						if (k < r.Count && r[k].ToUpper().StartsWith("RT"))
 						{
 							reference.ReferenceType = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.ReferenceType = reference.ReferenceType + r[k++];
 							}
 							reference.ReferenceType = reference.ReferenceType.Length < 3 ? "" : reference.ReferenceType.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("SR")))
+						if (k < r.Count && r[k].StartsWith("SR"))
 						{
 							//这行数据未知，无法解释，忽略
 							k = k + 1;
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								k = k + 1;
 							}
 						}
-						if ((k < r.Count && r[k].StartsWith("A1")))
+						if (k < r.Count && r[k].StartsWith("A1"))
 						{
 							reference.Authors = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.Authors = reference.Authors + r[k++];
 							}
 							reference.Authors = reference.Authors.Length < 3 ? "" : reference.Authors.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("AD")))
+						if (k < r.Count && r[k].StartsWith("AD"))
 						{
 							//这行数据单位，忽略
 							k = k + 1;
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								k = k + 1;
 							}
 						}
-						if ((k < r.Count && r[k].StartsWith("T1")))
+						if (k < r.Count && r[k].StartsWith("T1"))
 						{
 							reference.Title = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.Title = reference.Title + r[k++];
 							}
 							reference.Title = reference.Title.Length < 3 ? "" : reference.Title.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("JF")))
+						if (k < r.Count && r[k].StartsWith("JF"))
 						{
 							reference.JournalName = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.JournalName = reference.JournalName + r[k++];
 							}
 							reference.JournalName = reference.JournalName.Length < 3 ? "" : reference.JournalName.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("JO")))
+						if (k < r.Count && r[k].StartsWith("JO"))
 						{
 							reference.JournalShortName = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.JournalShortName = reference.JournalShortName + r[k++];
 							}
 							reference.JournalShortName = reference.JournalShortName.Length < 3 ? "" : reference.JournalShortName.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("YR")))
+						if (k < r.Count && r[k].StartsWith("YR"))
 						{
 							reference.Year = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.Year = reference.Year + r[k++];
 							}
 							reference.Year = reference.Year.Length < 3 ? "" : reference.Year.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("IS")))
+						if (k < r.Count && r[k].StartsWith("IS"))
 						{
 							reference.Issue = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.Issue = reference.Issue + r[k++];
 							}
 							reference.Issue = reference.Issue.Length < 3 ? "" : reference.Issue.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("OP")))
+						if (k < r.Count && r[k].StartsWith("OP"))
 						{
 							reference.Op = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.Op = reference.Op + r[k++];
 							}
 							reference.Op = reference.Op.Length < 3 ? "" : reference.Op.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("K1")))
+						if (k < r.Count && r[k].StartsWith("K1"))
 						{
 							reference.Keywords = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.Keywords = reference.Keywords + "\n" + r[k++];
 							}
 							reference.Keywords = reference.Keywords.Length < 3 ? "" : reference.Keywords.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("AB")))
+						if (k < r.Count && r[k].StartsWith("AB"))
 						{
 							reference.Abstract = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.Abstract = reference.Abstract + "\n" + r[k++];
 							}
 							reference.Abstract = reference.Abstract.Length < 3 ? "" : reference.Abstract.Substring(3);
 
 						}
-						if ((k < r.Count && r[k].StartsWith("SN")))
+						if (k < r.Count && r[k].StartsWith("SN"))
 						{
 							reference.SN = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.SN = reference.SN + r[k++];
 							}
 							reference.SN = reference.SN.Length < 3 ? "" : reference.SN.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("CN")))
+						if (k < r.Count && r[k].StartsWith("CN"))
 						{
 							reference.CN = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.CN = reference.CN + r[k++];
 							}
 							reference.CN = reference.CN.Length < 3 ? "" : reference.CN.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("DB")))
+						if (k < r.Count && r[k].StartsWith("DB"))
 						{
 							reference.Database = r[k++];
-							while ((k < r.Count && IsNotJournalKeyLine(r[k])))
+							while (k < r.Count && IsNotJournalKeyLine(r[k]))
 							{
 								reference.Database = reference.Database + r[k++];
 							}
 							reference.Database = reference.Database.Length < 3 ? "" : reference.Database.Substring(3);
 						}
-						if ((k < r.Count && r[k].StartsWith("FILE ")))
+						if (k < r.Count && r[k].StartsWith("FILE "))
 						{
 							reference.FullFileName = r[k++].Substring(5) + "\n";
-							while ((k < r.Count && r[k].ToUpper().StartsWith("FILE://")))
+							while (k < r.Count && r[k].ToUpper().StartsWith("FILE://"))
 							{
 								reference.FullFileName = reference.FullFileName + r[k++] + "\n";
 							}
@@ -637,7 +637,7 @@ namespace EndNoteHelper
 			//获得拖动数据中的文件名、文件夹
 			Array a = e.Data.GetData(DataFormats.FileDrop) as Array;
 			//如果只拖动一个文件到文献数据记录上，则可能是添加附件
-			if (!(a == null))
+			if (a != null)
 			{
 				if (ChkAddFileAttachment.Checked)
 				{
@@ -672,14 +672,14 @@ namespace EndNoteHelper
 								int countAll = arFiles.Length;
 								int countOk = 0;
 								int countBad = 0;
-								if ((arFiles.Length > 0))
+								if (arFiles.Length > 0)
 								{
 									foreach (System.IO.FileInfo f in arFiles)
 									{
 										bool isOk = false;
 										foreach (DataGridViewRow dgvr in DgvReferences.Rows)
 										{
-											if ((_references[dgvr.Cells["RefKey"].Value.ToString()] == null))
+											if (_references[dgvr.Cells["RefKey"].Value.ToString()] == null)
 											{
 												continue;
 											}
@@ -695,14 +695,14 @@ namespace EndNoteHelper
 												break;
 											}
 										}
-										if((!isOk)){
+										if(!isOk){
 											countBad = countBad + 1;
 											//复制到文件夹中文献副本
 											f.CopyTo(System.IO.Path.Combine(dirBad.FullName, System.IO.Path.GetFileName(f.Name)), true);
 										}
 									}
 								}
-								if((countBad == 0)){
+								if(countBad == 0){
 									dirBad.Delete();
 								}
 								AppPrompt.SimplePrompt("文件夹：" + "\n" + "  " + DirInfo.FullName + "\n" + "下，共有文献 " + countAll + " 篇。" + "\n" + "其中，已匹配题录 " + countOk + " 篇。" + ((countBad == 0)?"":"\n未匹配题录 " + countBad + " 篇。\n" + "未匹配文献已复制到：" + "\n" + dirBad.FullName));
@@ -732,7 +732,7 @@ namespace EndNoteHelper
 						if (System.IO.File.Exists(refworksFileName))
 						{
 							//判断是否添加过该file
-							if (!(RefworksFileAdded(refworksFileName)) || (System.Windows.Forms.DialogResult.Yes == AppPrompt.PromptForYesNo("该题录文件已经被添加过一次，是要重复添加吗？")))
+							if (!RefworksFileAdded(refworksFileName) || (System.Windows.Forms.DialogResult.Yes == AppPrompt.PromptForYesNo("该题录文件已经被添加过一次，是要重复添加吗？")))
 							{
 								this.AddReferencesToDgv(refworksFileName);
 							}
@@ -757,7 +757,7 @@ namespace EndNoteHelper
 			{
 				foreach (DataGridViewRow dgvr in DgvReferences.Rows)
 				{
-					if ((dgvr.Cells["RefworksFile"].Value.ToString() == refworksFileName))
+					if (dgvr.Cells["RefworksFile"].Value.ToString() == refworksFileName)
 					{
 						addedYet = true;
 						break;
@@ -769,15 +769,15 @@ namespace EndNoteHelper
 
 		private void DgvReferences_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
-			if ((e.RowIndex < 0 && e.ColumnIndex < 0))
+			if (e.RowIndex < 0 && e.ColumnIndex < 0)
 			{
-				if ((DgvReferences.Rows.Count <= 0))
+				if (DgvReferences.Rows.Count <= 0)
 				{
 					return;
 				}
 				foreach (DataGridViewRow dgvr in DgvReferences.Rows)
 				{
-					System.Console.Out.WriteLine((dgvr.Cells["RefAttachment"].Value == null?"":dgvr.Cells["RefAttachment"].Value.ToString()));
+					System.Console.Out.WriteLine(dgvr.Cells["RefAttachment"].Value == null?"":dgvr.Cells["RefAttachment"].Value.ToString());
 				}
 				DgvReferences.Sort(this.RefAttachment, _fileAttachmentSortDirection);
 				this._fileAttachmentSortDirection = (_fileAttachmentSortDirection == ListSortDirection.Ascending)?ListSortDirection.Descending:ListSortDirection.Ascending;
@@ -787,7 +787,7 @@ namespace EndNoteHelper
 				}
 				DgvReferences.Rows[0].Selected = true; 
 			}
-			if ((e.ColumnIndex == 0 && e.RowIndex >= 0))
+			if (e.ColumnIndex == 0 && e.RowIndex >= 0)
 			{
 				_references[DgvReferences.Rows[e.RowIndex].Cells["RefKey"].Value.ToString()].IsChecked = !_references[DgvReferences.Rows[e.RowIndex].Cells["RefKey"].Value.ToString()].IsChecked;
 				DgvReferences.Rows[e.RowIndex].Cells["RefCheck"].Value = _references[DgvReferences.Rows[e.RowIndex].Cells["RefKey"].Value.ToString()].IsChecked?"1":"0";
@@ -808,16 +808,16 @@ namespace EndNoteHelper
 
 		private void DgvReferences_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
 		{
-			if ((e.RowIndex < 0))
+			if (e.RowIndex < 0)
 			{
 				return;
 			} 
-			if ((DgvReferences.Rows[e.RowIndex].Cells["RefKey"].Value == null || !_references.ContainsKey(DgvReferences.Rows[e.RowIndex].Cells["RefKey"].Value.ToString())))
+			if (DgvReferences.Rows[e.RowIndex].Cells["RefKey"].Value == null || !_references.ContainsKey(DgvReferences.Rows[e.RowIndex].Cells["RefKey"].Value.ToString()))
 			{
 				return;
 			}
 			e.Graphics.DrawImage(global::EndNoteHelper.Properties.Resources.blank, e.RowBounds.Left + this.DgvReferences.RowHeadersWidth - 21, e.RowBounds.Top + _currentRowheight / 2 - 8, 16, 16);
-			if ((!string.IsNullOrEmpty(_references[DgvReferences.Rows[e.RowIndex].Cells["RefKey"].Value.ToString()].FullFileName)))
+			if (!string.IsNullOrEmpty(_references[DgvReferences.Rows[e.RowIndex].Cells["RefKey"].Value.ToString()].FullFileName))
 			{
 				e.Graphics.DrawImage(global::EndNoteHelper.Properties.Resources.Attachment, e.RowBounds.Left + this.DgvReferences.RowHeadersWidth - 21, e.RowBounds.Top + _currentRowheight / 2 - 8, 16, 16);
 			}
@@ -859,13 +859,13 @@ namespace EndNoteHelper
 		
 		private void CmiSetAuthor_Click(object sender, System.EventArgs e)
 		{
-			if ((DgvReferences.SelectedRows.Count == 0))
+			if (DgvReferences.SelectedRows.Count == 0)
 			{
 				AppPrompt.SimplePrompt("没有选中的文献。");
 				return;
 			}
 			InformationGetter iog = new InformationGetter("设置作者","请输入作者");
-			if((DialogResult.OK == iog.ShowDialog())){
+			if(DialogResult.OK == iog.ShowDialog()){
 				foreach (DataGridViewRow dgvr in DgvReferences.SelectedRows)
 				{
 					dgvr.Cells["RefAuthor"].Value = _references[dgvr.Cells["RefKey"].Value.ToString()].Authors = iog.InfoValue;
@@ -876,13 +876,13 @@ namespace EndNoteHelper
 		
 		private void CmiSetReferenceYear_Click(object sender, System.EventArgs e)
 		{
-			if ((DgvReferences.SelectedRows.Count == 0))
+			if (DgvReferences.SelectedRows.Count == 0)
 			{
 				AppPrompt.SimplePrompt("没有选中的文献。");
 				return;
 			}
 			InformationGetter iog = new InformationGetter("设置年份","请输入年份");
-			if((DialogResult.OK == iog.ShowDialog())){
+			if(DialogResult.OK == iog.ShowDialog()){
 				foreach (DataGridViewRow dgvr in DgvReferences.SelectedRows)
 				{
 					dgvr.Cells["RefYear"].Value = _references[dgvr.Cells["RefKey"].Value.ToString()].Year = iog.InfoValue;
@@ -892,13 +892,13 @@ namespace EndNoteHelper
 
 		private void CmiInputRefType_Click(object sender, System.EventArgs e)
 		{
-			if ((DgvReferences.SelectedRows.Count == 0))
+			if (DgvReferences.SelectedRows.Count == 0)
 			{
 				AppPrompt.SimplePrompt("没有选中的文献。");
 				return;
 			}
 			InformationGetter iog = new InformationGetter("设置文献类型","请输入文献类型");
-			if((DialogResult.OK == iog.ShowDialog())){
+			if(DialogResult.OK == iog.ShowDialog()){
 				foreach (DataGridViewRow dgvr in DgvReferences.SelectedRows)
 				{
 					dgvr.Cells["RefType"].Value = _references[dgvr.Cells["RefKey"].Value.ToString()].ReferenceType = iog.InfoValue;
@@ -929,10 +929,10 @@ namespace EndNoteHelper
 		{
 			LvFileAttachments.Items.Clear();
 			string attachment = _references[dgvr.Cells["RefKey"].Value.ToString()].FullFileName;
-			if ((!string.IsNullOrEmpty(attachment)))
+			if (!string.IsNullOrEmpty(attachment))
 			{
 				string[] attchments = attachment.Split("\n".ToCharArray());
-				if ((attchments.Length > 0))
+				if (attchments.Length > 0)
 				{
 					foreach(string attch in attchments){
 						//加强鲁棒性
@@ -988,11 +988,11 @@ namespace EndNoteHelper
 		
 		private void CmiClearAttachments_Click(object sender, System.EventArgs e)
 		{
-			if ((DialogResult.No == AppPrompt.PromptForYesNo("确定要清除所选文献的全文附件吗？")))
+			if (DialogResult.No == AppPrompt.PromptForYesNo("确定要清除所选文献的全文附件吗？"))
 			{
 				return;
 			}
-			if ((DgvReferences.SelectedRows.Count >= 0))
+			if (DgvReferences.SelectedRows.Count >= 0)
 			{
 				foreach (DataGridViewRow dgvr in DgvReferences.SelectedRows)
 				{
@@ -1006,11 +1006,11 @@ namespace EndNoteHelper
 		private void CMenuForDgvReference_Opening(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			bool OutputAttachmentsEnable = false;
-			if ((DgvReferences.SelectedRows.Count > 0))
+			if (DgvReferences.SelectedRows.Count > 0)
 			{
 				foreach (DataGridViewRow dgvr in DgvReferences.SelectedRows)
 				{
-					if ((!string.IsNullOrEmpty(_references[dgvr.Cells["RefKey"].Value.ToString()].FullFileName)))
+					if (!string.IsNullOrEmpty(_references[dgvr.Cells["RefKey"].Value.ToString()].FullFileName))
 					{
 						OutputAttachmentsEnable = true;
 						break;
@@ -1022,7 +1022,7 @@ namespace EndNoteHelper
 		
 		private void CmiOpenAttachment_Click(object sender, System.EventArgs e)
 		{
-			if ((LvFileAttachments.SelectedItems.Count == 1))
+			if (LvFileAttachments.SelectedItems.Count == 1)
 			{
 				try
 				{
@@ -1037,17 +1037,17 @@ namespace EndNoteHelper
 		
 		private void CmiDeleteAttachment_Click(object sender, System.EventArgs e)
 		{
-			if ((DgvReferences.SelectedRows.Count != 1 || LvFileAttachments.SelectedItems.Count != 1))
+			if (DgvReferences.SelectedRows.Count != 1 || LvFileAttachments.SelectedItems.Count != 1)
 			{
 			} 
 			else 
 			{
 				//单一选中时才删除
 				string attachment = _references[DgvReferences.SelectedRows[0].Cells["RefKey"].Value.ToString()].FullFileName;
-				if((attachment != null)){
+				if(attachment != null){
 					string[] attchments = attachment.Split("\n".ToCharArray());
 					string newAttch = "";
-					if ((attchments.Length > 0))
+					if (attchments.Length > 0)
 					{
 						foreach (string attch in attchments)
 						{
@@ -1100,7 +1100,7 @@ namespace EndNoteHelper
 		
 		private void CmiCreateQueryCondition_Click(object sender, System.EventArgs e)
 		{
-			if ((GetCountOfSelected() == 0))
+			if (GetCountOfSelected() == 0)
 			{
 				MessageBox.Show("请选择要生成查询条件的文献。","提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			} 
@@ -1110,7 +1110,7 @@ namespace EndNoteHelper
 				int countOfSelect = 0;
 				foreach (KeyValuePair<string, Reference> reference in _references)
 				{
-					if ((reference.Value.IsChecked))
+					if (reference.Value.IsChecked)
 					{
 						sbCondition.AppendLine("OR 题名='%" + reference.Value.Title + "'");
 						countOfSelect = countOfSelect + 1;
@@ -1123,7 +1123,7 @@ namespace EndNoteHelper
 				saveFileDialog1.CreatePrompt = false;
 				saveFileDialog1.Title = "导出CNKI专业检索条件";
 				saveFileDialog1.FileName = "CNKI专业检索_" + countOfSelect + "篇";
-				if ((DialogResult.Cancel == saveFileDialog1.ShowDialog()))
+				if (DialogResult.Cancel == saveFileDialog1.ShowDialog())
 				{
 					return;
 				}
