@@ -119,9 +119,6 @@ namespace EndNoteHelper
 					if (reference.Value.IsChecked)
 					{
 						sbSelected.AppendLine(reference.Value.ToRefworksFormat(true));
-					}
-					if (reference.Value.IsChecked)
-					{
 						countOfSelect = countOfSelect + 1;
 					}
 				}
@@ -949,7 +946,7 @@ namespace EndNoteHelper
 						if(!ImgForLvReference.Images.ContainsKey(fileExtension)){
 							ImgForLvReference.Images.Add(fileExtension, icon);
 						}
-						item.ImageKey = @fileExtension;
+						item.ImageKey = fileExtension;
 						item.ToolTipText = tooltip;
 						item.Tag = attch;
 						LvFileAttachments.Items.Add(item);
@@ -1037,10 +1034,7 @@ namespace EndNoteHelper
 		
 		private void CmiDeleteAttachment_Click(object sender, System.EventArgs e)
 		{
-			if (DgvReferences.SelectedRows.Count != 1 || LvFileAttachments.SelectedItems.Count != 1)
-			{
-			} 
-			else 
+			if (DgvReferences.SelectedRows.Count == 1 && LvFileAttachments.SelectedItems.Count == 1)
 			{
 				//单一选中时才删除
 				string attachment = _references[DgvReferences.SelectedRows[0].Cells["RefKey"].Value.ToString()].FullFileName;
