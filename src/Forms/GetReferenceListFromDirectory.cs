@@ -310,7 +310,7 @@ namespace EndNoteHelper
 
         private void DgvReferences_DragDrop(object sender, DragEventArgs e)
         {
-            if (e.Data.GetData(DataFormats.FileDrop) is System.Array droppedItems)
+            if (e.Data.GetData(DataFormats.FileDrop) is Array droppedItems)
             {
                 Activate();
 
