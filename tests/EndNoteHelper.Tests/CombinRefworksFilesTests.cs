@@ -42,7 +42,7 @@ namespace EndNoteHelper.Tests
             return Ui.Find<ListView>(tool, "LvFileAttachments").Items.Cast<ListViewItem>().Select(i => i.Text).ToList();
         }
 
-        // 任务8：打开Refworks文件，列出期刊和学位论文题录，显示选中行的摘要
+        // 打开Refworks文件，列出期刊和学位论文题录，显示选中行的摘要
         [Fact]
         public void OpenListsJournalAndThesisRecords()
         {
@@ -83,7 +83,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal(2, Ui.Grid(tool).Rows.Count);
         }
 
-        // 任务9：拖放多份Refworks文件合并；重复的题名改为“_1”“_2”；再次拖放同一文件时询问
+        // 拖放多份Refworks文件合并；重复的题名改为“_1”“_2”；再次拖放同一文件时询问
         [Fact]
         public void DroppedFilesAreMergedAndRepeatedTitlesRenamed()
         {
@@ -101,7 +101,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("2012", Ui.Column(tool, "RefYear").Last());
         }
 
-        // 任务10：拖放到行上的文件成为其附件，行外的文件不作附件；拖放的文件夹（不在行上）按题名匹配，未匹配的复制到 EnHelper_未找到题录
+        // 拖放到行上的文件成为其附件，行外的文件不作附件；拖放的文件夹（不在行上）按题名匹配，未匹配的复制到 EnHelper_未找到题录
         [Fact]
         public void DroppedFilesAndFoldersAreAttached()
         {
@@ -135,7 +135,7 @@ namespace EndNoteHelper.Tests
             Assert.EndsWith("其中，已匹配题录 1 篇。", messages.Single());
         }
 
-        // 任务11：附件栏列出选中行的附件；状态栏显示选中附件的路径；打开、删除、清除附件
+        // 附件栏列出选中行的附件；状态栏显示选中附件的路径；打开、删除、清除附件
         [Fact]
         public void AttachmentPaneListsOpensDeletesAndClears()
         {
@@ -166,7 +166,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("", Row(tool, 0).FullFileName);
         }
 
-        // 任务12：设置选中行的作者、年份、文献类型；没有选中时提示
+        // 设置选中行的作者、年份、文献类型；没有选中时提示
         [Fact]
         public void EditSetsAuthorsYearAndType()
         {
@@ -188,7 +188,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal(new[] { "没有选中的文献。" }, Ui.Answer(() => Ui.Menu(tool, "CmiSetReferenceYear"), "OK"));
         }
 
-        // 任务13：选中、不选、全选、反选、删除、清空
+        // 选中、不选、全选、反选、删除、清空
         [Fact]
         public void CheckUncheckDeleteAndClear()
         {
@@ -214,7 +214,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("共找到文献 0 篇， 已选中 0 篇。", Ui.Status(tool));
         }
 
-        // 任务14：导出选中的题录及其附件（期刊和学位论文各有两个附件，一条期刊改为学位论文），本工具可再打开
+        // 导出选中的题录及其附件（期刊和学位论文各有两个附件，一条期刊改为学位论文），本工具可再打开
         [Fact]
         public void ExportedRecordsOpenAgainWithTheSameValues()
         {
@@ -239,7 +239,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal(new[] { attachments, attachments }, new[] { Row(again, 0).FullFileName, Row(again, 1).FullFileName });
         }
 
-        // 任务15：由选中的题名生成CNKI检索条件（按钮和菜单）
+        // 由选中的题名生成CNKI检索条件（按钮和菜单）
         [Fact]
         public void CreateQueryConditionWritesTheCnkiQuery()
         {
@@ -257,7 +257,7 @@ namespace EndNoteHelper.Tests
             }
         }
 
-        // 任务16：行高↑、还原，界面布局切换
+        // 行高↑、还原，界面布局切换
         [Fact]
         public void ViewChangesRowHeightAndLayout()
         {

@@ -13,7 +13,7 @@ namespace EndNoteHelper.Tests
             return Ui.Search<CreateQureyCondition>("BtnCreateQureyCondition", dir, recursive);
         }
 
-        // 任务2：查找文件夹中的文献，按文件名列出题名
+        // 查找文件夹中的文献，按文件名列出题名
         [Fact]
         public void FindListsEachFileByItsTitle()
         {
@@ -46,7 +46,7 @@ namespace EndNoteHelper.Tests
             Ui.FindMistakes(tool, dir);
         }
 
-        // 任务3：拖放文件和文件夹；已列出的文件提示后跳过，文件夹询问是否检索子目录；已选中的仍选中
+        // 拖放文件和文件夹；已列出的文件提示后跳过，文件夹询问是否检索子目录；已选中的仍选中
         [Fact]
         public void DroppedFilesAndFoldersAreAdded()
         {
@@ -66,7 +66,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("共找到文献 3 篇， 已选中 2 篇。", Ui.Status(tool));
         }
 
-        // 任务4：Ctrl+V 把剪贴板中的每一行作为题名，中文题名不变
+        // Ctrl+V 把剪贴板中的每一行作为题名，中文题名不变
         [Fact]
         public void CtrlVPastesEachLineAsATitle()
         {
@@ -84,7 +84,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal(new[] { "中文题名甲", "Title two", "Title three", "Title four" }, Ui.Column(tool, "RefTitle"));
         }
 
-        // 任务5：选中、不选、全选、反选，删除和清空前询问
+        // 选中、不选、全选、反选，删除和清空前询问
         [Fact]
         public void CheckUncheckDeleteAndClear()
         {
@@ -112,7 +112,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("共找到文献 0 篇， 已选中 0 篇。", Ui.Status(tool));
         }
 
-        // 任务6：由选中的题名生成SCI检索条件并保存；没有选中时提示
+        // 由选中的题名生成SCI检索条件并保存；没有选中时提示
         [Fact]
         public void SaveWritesTheQueryOfTheCheckedTitles()
         {
@@ -130,7 +130,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal(new[] { "TI=(", "OR TI=(", "OR TI=(" }, lines.Select(l => l.Substring(0, l.Length - 3)));
         }
 
-        // 任务7：每个工具右键菜单中的“关于”显示关于对话框
+        // 每个工具右键菜单中的“关于”显示关于对话框
         [Theory]
         [InlineData("BtnCreateQureyCondition")]
         [InlineData("BtnCombinRefworksFiles")]

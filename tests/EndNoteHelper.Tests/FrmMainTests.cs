@@ -5,7 +5,7 @@ namespace EndNoteHelper.Tests
 {
     public class FrmMainTests
     {
-        // 任务1：主窗体打开三个工具，工具打开时主窗体隐藏，关闭后重新显示
+        // 主窗体打开三个工具，工具打开时主窗体隐藏，关闭后重新显示
         [Theory]
         [InlineData("BtnCreateQureyCondition", typeof(CreateQureyCondition))]
         [InlineData("BtnCombinRefworksFiles", typeof(CombinRefworksFiles))]

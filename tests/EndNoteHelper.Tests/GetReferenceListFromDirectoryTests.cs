@@ -15,7 +15,7 @@ namespace EndNoteHelper.Tests
             return Ui.Search<GetReferenceListFromDirectory>("BtnGetReferenceListFromDirectory", dir, recursive);
         }
 
-        // 任务17：查找文件夹中的文件，列出题名、类型、作者、年份、文件类型、所在文件夹；空路径、不存在的文件夹和空文件夹时提示
+        // 查找文件夹中的文件，列出题名、类型、作者、年份、文件类型、所在文件夹；空路径、不存在的文件夹和空文件夹时提示
         [Fact]
         public void FindListsEachFileWithItsColumnsAndReportsMistakes()
         {
@@ -54,7 +54,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("以下文件已经添加到文献列表中，不必重复添加。\n" + Path.Combine(other, "c.pdf"), messages[0]);
         }
 
-        // 任务18：设置选中行的作者、年份、类型；右键单击先选中鼠标下的行，单击列标题不出错
+        // 设置选中行的作者、年份、类型；右键单击先选中鼠标下的行，单击列标题不出错
         [Fact]
         public void EditSetsAuthorsYearAndTypeOfTheRightClickedRow()
         {
@@ -81,7 +81,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal(new[] { "没有选中的文献。" }, Ui.Answer(() => Ui.Menu(tool, "CmiSetAuthor"), "OK"));
         }
 
-        // 任务19：选中、不选、全选、反选、删除、清空
+        // 选中、不选、全选、反选、删除、清空
         [Fact]
         public void CheckUncheckDeleteAndClear()
         {
@@ -108,7 +108,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal("共找到文献 0 篇， 已选中 0 篇。", Ui.Status(tool));
         }
 
-        // 任务20：把选中的文件导出为带附件的Refworks题录，工具2可以打开
+        // 把选中的文件导出为带附件的Refworks题录，工具2可以打开
         [Fact]
         public void ExportedRecordsCarryTheirFilesAndOpenInCombinRefworksFiles()
         {
@@ -141,7 +141,7 @@ namespace EndNoteHelper.Tests
             Assert.Equal(Path.Combine(dir, Ui.Column(combin, "RefTitle")[0]), Path.ChangeExtension(attachment.ToolTipText, null));
         }
 
-        // 任务21：由选中的题名生成CNKI检索条件（按钮和菜单）；没有选中时提示
+        // 由选中的题名生成CNKI检索条件（按钮和菜单）；没有选中时提示
         [Fact]
         public void CreateQueryWritesTheCnkiQuery()
         {
